@@ -38,7 +38,7 @@ namespace WhatShallWeEat
         {
             // Both the item count and the stored index change on delete, so the upper bound is
             // checked again here.
-            if (_selectedIndex < foodListBox.Items.Count)
+            if (!foodListBox.SelectedItem.ObjectIsNull() && _selectedIndex < foodListBox.Items.Count)
             {
                 foodListBox.Items.RemoveAt(_selectedIndex);
                 foodListBox.Items.Insert(_selectedIndex, foodName.Text);
@@ -50,7 +50,8 @@ namespace WhatShallWeEat
         private void FoodListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // SelectedItem becomes null when the selection is cleared, for example when the
-            // selected item is removed. The previous index is then kept.
+            // selected item is removed. The previous index is then kept, but Edit and Delete
+            // use it only while an item is selected.
             if (!foodListBox.SelectedItem.ObjectIsNull())
             {
                 _selectedIndex = foodListBox.SelectedIndex;
@@ -60,7 +61,7 @@ namespace WhatShallWeEat
 
         private void DeleteButton_Click(object sender, RoutedEventArgs e)
         {
-            if (foodListBox.Items.Count != 0 && _selectedIndex < foodListBox.Items.Count)
+            if (foodListBox.Items.Count != 0 && !foodListBox.SelectedItem.ObjectIsNull() && _selectedIndex < foodListBox.Items.Count)
             {
                 foodListBox.Items.RemoveAt(_selectedIndex);
                 foodName.Text = null;
