@@ -10,7 +10,7 @@ namespace WhatShallWeEat
         /// The verbatim literal holds two backslashes, and the root of it is "C:\", so the file
         /// lives at C:\WhatShallWeEat.txt.
         /// </summary>
-        readonly string directoryPath = System.IO.Path.GetPathRoot(@"C:\\");
+        readonly string directoryPath = Path.GetPathRoot(@"C:\\");
         readonly string fileName = @"WhatShallWeEat.txt";
 
         public void SaveData(List<string> list)
